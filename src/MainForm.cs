@@ -199,7 +199,7 @@ namespace ZalreNex
             if (lv.InvokeRequired)
             {
                 SetProxyCallback setProxy = new SetProxyCallback(DisplayProxyIPaddrList);
-                this.Invoke(setProxy, new object[] { type, ip_list });
+                lv.Invoke(setProxy, new object[] { type, ip_list });
             }
             else
             {

@@ -64,7 +64,7 @@ namespace ZalreNex
                 if (form.notice_webBrowser.InvokeRequired)
                 {
                     SetBoardCallback d = new SetBoardCallback(boardDisplay);
-                    form.Invoke(d, new object[] { text });
+                    form.notice_webBrowser.Invoke(d, new object[] { text });
                 }
                 else
                     form.notice_webBrowser.Navigate(text, null);
@@ -74,7 +74,7 @@ namespace ZalreNex
                 if (form.faq_webBrowser.InvokeRequired)
                 {
                     SetBoardCallback d = new SetBoardCallback(boardDisplay);
-                    form.Invoke(d, new object[] { text });
+                    form.faq_webBrowser.Invoke(d, new object[] { text });
                 }
                 else
                     form.faq_webBrowser.Navigate(text);
@@ -84,7 +84,7 @@ namespace ZalreNex
                 if (form.faq_webBrowser.InvokeRequired)
                 {
                     SetBoardCallback d = new SetBoardCallback(boardDisplay);
-                    form.Invoke(d, new object[] { text });
+                    form.community_webBrowser.Invoke(d, new object[] { text });
                 }
                 else
                     form.community_webBrowser.Navigate(text);

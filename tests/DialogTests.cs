@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZalreNex.Tests
+{
+    [Collection("app")]
+    public class DialogTests
+    {
+        private readonly Service service;
+
+        public DialogTests(Service service)
+        {
+            this.service = service;
+        }
+
+        [Fact]
+        public void ReportIp_AsksForRowThenForTextThenServiceRecordsIt()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Ui.LogIn();
+                Button report = Ui.Field<Button>(main, "btn_paidBlockIP");
+
+                Ui.Call(main, "MouseClick_BtnBlockIP", report, Ui.Click());
+                Assert.Equal("신고할 아이피를 선택해 주세요.", Ui.NextMessage());
+
+                main.proxy_listView.Items[1].Selected = true;
+                string ip = main.proxy_listView.Items[1].SubItems[0].Text;
+                var check = Ui.InDialog<BlackIPForm>(dialog =>
+                {
+                    Assert.Equal(ip, Ui.Field<Label>(dialog, "blackIPsend_label").Text);
+
+                    Ui.On(dialog, () => dialog.blackIPsend_btn.PerformClick());
+                    Assert.Equal("신고할 내용을 적어주세요...", Ui.NextMessage(pump: false));
+                    Assert.True(dialog.blackIPsend_btn.Enabled);
+
+                    Ui.On(dialog, () =>
+                    {
+                        Ui.Field<TextBox>(dialog, "blackIPContent_textBox").Text = "접속 불가 & 느림";
+                        dialog.blackIPsend_btn.PerformClick();
+                    });
+                    Assert.Equal("신고가 완료되었습니다.", Ui.NextMessage(pump: false));
+                    Ui.WaitFor(() => !dialog.Visible, pump: false);
+                });
+                Ui.Call(main, "MouseClick_BtnBlockIP", report, Ui.Click());
+                check();
+
+                Assert.Contains("{\"type\": \"blackip\", \"id\": \"tester\", \"content\": \"접속 불가 & 느림\", \"ip\": \"" + ip + "\"}", service.Records());
+            });
+        }
+
+        [Fact]
+        public void Question_AsksForTextThenServiceRecordsItUnchanged()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Ui.LogIn();
+
+                var check = Ui.InDialog<QuestionForm>(dialog =>
+                {
+                    Ui.On(dialog, () => dialog.QuestionSend_btn.PerformClick());
+                    Assert.Equal("문의할 내용을 적어주세요...", Ui.NextMessage(pump: false));
+                    Assert.True(dialog.QuestionSend_btn.Enabled);
+
+                    Ui.On(dialog, () =>
+                    {
+                        Ui.Field<TextBox>(dialog, "questionContent_textBox").Text = "결제 문의 & 환불 요청 100%";
+                        dialog.QuestionSend_btn.PerformClick();
+                    });
+                    Assert.Equal("문의가 완료되었습니다.", Ui.NextMessage(pump: false));
+                    Ui.WaitFor(() => !dialog.Visible, pump: false);
+                });
+                Ui.Call(main, "panel_QnA_MouseClick", null, Ui.Click());
+                check();
+
+                Assert.Contains("{\"type\": \"question\", \"id\": \"tester\", \"content\": \"결제 문의 & 환불 요청 100%\"}", service.Records());
+            });
+        }
+    }
+}
