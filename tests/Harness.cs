@@ -27,7 +27,6 @@ namespace ZalreNex.Tests
         public static readonly string[] Proxies = { "10.0.0.1:8080", "10.0.0.2:3128", "10.0.0.3:80" };
 
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "zalrenex-tests-" + Guid.NewGuid().ToString("N"));
-        public readonly ConcurrentQueue<string> Log = new ConcurrentQueue<string>();
         private readonly Process process;
 
         public Service()
@@ -45,7 +44,8 @@ namespace ZalreNex.Tests
             { UseShellExecute = false, RedirectStandardOutput = true };
             process = Process.Start(start);
             string port = process.StandardOutput.ReadLine().Split(' ').Last();
-            new Thread(() => { string line; while ((line = process.StandardOutput.ReadLine()) != null) Log.Enqueue(line); }) { IsBackground = true }.Start();
+            // The stand-in logs every request: keep its output drained.
+            new Thread(() => { while (process.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
 
             config.user_url = "http://localhost:" + port + "/";
             config.admin_url = config.user_url + "admin/";
@@ -265,7 +265,6 @@ namespace ZalreNex.Tests
                             f.Tag = "answered";
                             f.BeginInvoke(new MethodInvoker(() =>
                             {
-                                Messages.Enqueue(f.Text);
                                 foreach (Control c in f.Controls)
                                     if (c is ComboBox && c.Text.StartsWith("예시넷"))
                                         c.Text = SaveAs;

@@ -9,13 +9,6 @@ namespace ZalreNex.Tests
     [Collection("app")]
     public class LogInTests
     {
-        private readonly Service service;
-
-        public LogInTests(Service service)
-        {
-            this.service = service;
-        }
-
         [Fact]
         public void Start_OpensBorderlessLoginWindowWithVersionAndSavedIdAndSwitchesProxyOff()
         {
