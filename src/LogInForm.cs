@@ -212,6 +212,7 @@ namespace ZalreNex
             RegistryKey registry = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings", RegistryKeyPermissionCheck.Default);
 
             registry.SetValue("ProxyEnable", "0", RegistryValueKind.DWord);
+            registry.Close();
 
             // The change is announced first and then refreshed, so running WinINet clients pick up
             // ProxyEnable = 0.
