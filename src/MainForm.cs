@@ -113,8 +113,8 @@ namespace ZalreNex
             try
             {
                 LogInForm.resetFnt();
-                tUserInfoCheck.TimerStop();
-                tBanner.TimerStop();
+                tUserInfoCheck?.TimerStop();
+                tBanner?.TimerStop();
 
                 new ThreadLogOut(this);
             }
@@ -155,10 +155,8 @@ namespace ZalreNex
             {
                 if (lv.Items[i].SubItems[0].Text.Equals(config.connected_ip))
                 {
-                    // The in-use row is written through config.SelectedIndex, not i. That index
-                    // must point at the connected row before this runs.
-                    lv.Items[config.SelectedIndex].SubItems[2].Text = ("사용중");
-                    lv.Items[config.SelectedIndex].SubItems[3].Text = (nowTime);
+                    lv.Items[i].SubItems[2].Text = ("사용중");
+                    lv.Items[i].SubItems[3].Text = (nowTime);
                 }
                 else
                 {
@@ -471,7 +469,9 @@ namespace ZalreNex
             }
 
             // 클립보드에 문자열 Set
-            System.Windows.Forms.Clipboard.SetText(sb.ToString());
+            // With no row selected the clipboard is left as it is: SetText refuses an empty text.
+            if (sb.Length > 0)
+                System.Windows.Forms.Clipboard.SetText(sb.ToString());
         }
 
         //리스트뷰 컬럼 고정

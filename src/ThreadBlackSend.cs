@@ -65,7 +65,7 @@ namespace ZalreNex
                         using (StreamReader strmReader = new StreamReader(httpWebResponse.GetResponseStream()))
                         {
                             string Line = strmReader.ReadLine();
-                            if (Line.Equals("TRUE"))
+                            if ("TRUE".Equals(Line))
                             {
                                 blackOK("black ok!!!");
                             }
@@ -81,6 +81,7 @@ namespace ZalreNex
                     else
                     {
                         MessageBox.Show("서버와 통신이 원활하지 않습니다.(불량 아이피 신고)");
+                        blackFail("black fail!!!");
                     }
                 }
             }
@@ -96,10 +97,8 @@ namespace ZalreNex
                         }
                     }
                 }
-                else
-                {
-                    MessageBox.Show("불량 아이피 신고 실패함.");
-                }
+                MessageBox.Show("불량 아이피 신고 실패함.");
+                blackFail("black fail!!!");
             }
         }
     }

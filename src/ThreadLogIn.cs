@@ -81,7 +81,7 @@ namespace ZalreNex
                         using (StreamReader strmReader = new StreamReader(httpWebResponse.GetResponseStream()))
                         {
                             string Line = strmReader.ReadLine();
-                            if (Line.Equals("TRUE"))
+                            if ("TRUE".Equals(Line))
                             {
                                 // id, auth_key, remote_ip, end_date, point, one "key:value" a line.
                                 config.web_id = lineValue(strmReader.ReadLine());
@@ -93,8 +93,8 @@ namespace ZalreNex
                             }
                             else
                             {
-                                // The second line holds the service's reason.
-                                MessageBox.Show(lineValue(strmReader.ReadLine()));
+                                // The second line holds the service's reason; an empty answer has none.
+                                MessageBox.Show(Line == null ? "서버와 통신이 원활하지 않습니다.(로그인)" : lineValue(strmReader.ReadLine()));
                                 loginFail("login fail!!!");
                             }
                             strmReader.Close();

@@ -48,7 +48,7 @@ namespace ZalreNex
                             string strBuf = sr.ReadLine();
                             // Only a first line of exactly "TRUE" counts as success. Anything else
                             // leaves the form open.
-                            if (strBuf.Equals("TRUE"))
+                            if ("TRUE".Equals(strBuf))
                             {
                                 
                                 LogOutOK("logout ok!!!");

@@ -38,7 +38,7 @@ namespace ZalreNex
                         using (StreamReader strmReader = new StreamReader(httpWebResponse.GetResponseStream()))
                         {
                             string Line = strmReader.ReadLine();
-                            if (Line.Equals("TRUE"))
+                            if ("TRUE".Equals(Line))
                             {
                                 // Second line is "ip:<address>".
                                 Line = strmReader.ReadLine();

@@ -41,16 +41,20 @@ namespace ZalreNex
                         {
                             var items = new List<string[]>();
                             string Line = strmReader.ReadLine();
-                            // Only a first line exactly "TRUE" counts as success; a missing line
-                            // gives null here and throws a NullReferenceException, which the
-                            // WebException handler does not catch.
-                            if (Line.Equals("TRUE"))
+                            // Only a first line exactly "TRUE" counts as success, so an empty
+                            // answer is refused.
+                            if ("TRUE".Equals(Line))
                             {
                                 Line = strmReader.ReadLine();
                                 // Second line is split on ':' and its second field is the entry
-                                // count, e.g. "count:3" yields 3; a line without ':' throws.
-                                string[] ss = Line.Split(':');
-                                int count1 = Convert.ToInt32(ss[1]);
+                                // count, e.g. "count:3" yields 3; any other line is refused.
+                                string[] ss = (Line ?? "").Split(':');
+                                int count1;
+                                if (ss.Length < 2 || !int.TryParse(ss[1], out count1))
+                                {
+                                    MessageBox.Show("유료 리스트 접속 : FALSE");
+                                    return;
+                                }
                                 for (int i = 0; i < count1; i++)
                                 {
                                     Line = strmReader.ReadLine() + ":대기:"; 

@@ -66,9 +66,8 @@ namespace ZalreNex
                         using (StreamReader strmReader = new StreamReader(httpWebResponse.GetResponseStream()))
                         {
                             string Line = strmReader.ReadLine();
-                            // Any first line other than "TRUE" is a rejection; a null line throws
-                            // instead.
-                            if (Line.Equals("TRUE"))
+                            // Any first line other than "TRUE" is a rejection, an empty answer too.
+                            if ("TRUE".Equals(Line))
                             {
                                 questionOK("question ok!!!");
                             }
@@ -85,9 +84,8 @@ namespace ZalreNex
                     }
                     else
                     {
-                        // These paths and the WebException branches below never call questionFail,
-                        // so the send button stays disabled.
                         MessageBox.Show("서버와 통신이 원활하지 않습니다.(1:1문의하기)");
+                        questionFail("question fail!!!");
                     }
                 }
             }
@@ -103,10 +101,8 @@ namespace ZalreNex
                         }
                     }
                 }
-                else
-                {
-                    MessageBox.Show("1:1문의하기 실패함.");
-                }
+                MessageBox.Show("1:1문의하기 실패함.");
+                questionFail("question fail!!!");
             }
         }
     }

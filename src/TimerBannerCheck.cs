@@ -20,6 +20,8 @@ namespace ZalreNex
             this.timer = new System.Timers.Timer();
             this.timer.Interval = config.timerBannerInteval;
             this.timer.Elapsed += new ElapsedEventHandler(BannerCheck);
+            // Elapsed runs on the form's thread, which the browser control needs.
+            this.timer.SynchronizingObject = form;
             this.timer.Start();
         }
 

@@ -15,6 +15,18 @@ namespace ZalreNex.Tests
             this.service = service;
         }
 
+        // An empty answer, an error status and no answer: the dialog says so and can send again.
+        private static void SendFails(Form dialog, Button send, string failed)
+        {
+            foreach (var answer in new[] { new[] { "200 OK", "접수가 실패하였습니다." }, new[] { "500 Internal Server Error", failed }, new[] { null, failed } })
+                Ui.Answering(answer[0], "", () =>
+                {
+                    Ui.On(dialog, send.PerformClick);
+                    Assert.Equal(answer[1], Ui.NextMessage(pump: false));
+                    Ui.WaitFor(() => send.Enabled, pump: false);
+                });
+        }
+
         [Fact]
         public void ReportIp_AsksForRowThenForTextThenServiceRecordsIt()
         {
@@ -36,11 +48,9 @@ namespace ZalreNex.Tests
                     Assert.Equal("신고할 내용을 적어주세요...", Ui.NextMessage(pump: false));
                     Assert.True(dialog.blackIPsend_btn.Enabled);
 
-                    Ui.On(dialog, () =>
-                    {
-                        Ui.Field<TextBox>(dialog, "blackIPContent_textBox").Text = "접속 불가 & 느림";
-                        dialog.blackIPsend_btn.PerformClick();
-                    });
+                    Ui.On(dialog, () => Ui.Field<TextBox>(dialog, "blackIPContent_textBox").Text = "접속 불가 & 느림");
+                    SendFails(dialog, dialog.blackIPsend_btn, "불량 아이피 신고 실패함.");
+                    Ui.On(dialog, () => dialog.blackIPsend_btn.PerformClick());
                     Assert.Equal("신고가 완료되었습니다.", Ui.NextMessage(pump: false));
                     Ui.WaitFor(() => !dialog.Visible, pump: false);
                 });
@@ -64,11 +74,9 @@ namespace ZalreNex.Tests
                     Assert.Equal("문의할 내용을 적어주세요...", Ui.NextMessage(pump: false));
                     Assert.True(dialog.QuestionSend_btn.Enabled);
 
-                    Ui.On(dialog, () =>
-                    {
-                        Ui.Field<TextBox>(dialog, "questionContent_textBox").Text = "결제 문의 & 환불 요청 100%";
-                        dialog.QuestionSend_btn.PerformClick();
-                    });
+                    Ui.On(dialog, () => Ui.Field<TextBox>(dialog, "questionContent_textBox").Text = "결제 문의 & 환불 요청 100%");
+                    SendFails(dialog, dialog.QuestionSend_btn, "1:1문의하기 실패함.");
+                    Ui.On(dialog, () => dialog.QuestionSend_btn.PerformClick());
                     Assert.Equal("문의가 완료되었습니다.", Ui.NextMessage(pump: false));
                     Ui.WaitFor(() => !dialog.Visible, pump: false);
                 });

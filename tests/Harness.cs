@@ -4,7 +4,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -181,6 +184,48 @@ namespace ZalreNex.Tests
         public static void On(Control control, Action action)
         {
             control.Invoke(new MethodInvoker(action));
+        }
+
+        /// <summary>
+        /// Runs the action with config.admin_url at a server on this machine that answers every
+        /// call with the given status and body; with no status, nothing listens there.
+        /// </summary>
+        public static void Answering(string status, string body, Action action)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string admin_url = config.admin_url;
+            config.admin_url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/admin/";
+            if (status == null)
+                listener.Stop();
+            else
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                            using (TcpClient client = listener.AcceptTcpClient())
+                            {
+                                var reader = new StreamReader(client.GetStream());
+                                while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                                byte[] reply = Encoding.UTF8.GetBytes("HTTP/1.1 " + status + "\r\nContent-Length: " + Encoding.UTF8.GetByteCount(body)
+                                    + "\r\nConnection: close\r\n\r\n" + body);
+                                client.GetStream().Write(reply, 0, reply.Length);
+                            }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }) { IsBackground = true }.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                config.admin_url = admin_url;
+                listener.Stop();
+            }
         }
 
         public static object Call(object target, string method, params object[] args)

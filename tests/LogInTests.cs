@@ -85,6 +85,13 @@ namespace ZalreNex.Tests
                 {
                     config.admin_url = admin_url;
                 }
+
+                Ui.Answering("200 OK", "", () =>
+                {
+                    login.LogIn_btn.PerformClick();
+                    Assert.Equal("서버와 통신이 원활하지 않습니다.(로그인)", Ui.NextMessage());
+                    Ui.WaitFor(() => login.LogIn_btn.Enabled);
+                });
                 Assert.Null(Ui.Find<MainForm>());
             });
         }

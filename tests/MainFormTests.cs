@@ -37,6 +37,15 @@ namespace ZalreNex.Tests
                 Ui.Call(Ui.Find<MainForm>(), "ListViewColumsWidthFixed", lv, change);
                 Assert.True(change.Cancel);
                 Assert.Equal(110, change.NewWidth);
+
+                // An empty answer and a count line that is not "count:<n>" are refused; the list stays.
+                foreach (string body in new[] { "", "TRUE\r\ncount\r\n" })
+                    Ui.Answering("200 OK", body, () =>
+                    {
+                        Ui.Call(Ui.Find<MainForm>(), "Print_IpList", "paid");
+                        Assert.Equal("유료 리스트 접속 : FALSE", Ui.NextMessage());
+                    });
+                Assert.Equal(Service.Proxies.Length, lv.Items.Count);
             });
         }
 
@@ -50,6 +59,12 @@ namespace ZalreNex.Tests
                 Assert.Equal("현재 아이피 : " + config.remote_ip, main.Info_label.Text);
                 Assert.Equal(config.remote_ip, config.connected_ip);
                 Assert.False(Ui.Field<Button>(main, "btn_paidReset").Enabled);
+
+                Ui.Answering("200 OK", "", () =>
+                {
+                    Ui.Call(main, "Print_MyIP", "myip");
+                    Assert.Equal("내 아이피 확인 : FALSE", Ui.NextMessage());
+                });
             });
         }
 
@@ -153,9 +168,12 @@ namespace ZalreNex.Tests
             Ui.Run(() =>
             {
                 ListView lv = Ui.LogIn().proxy_listView;
+                Clipboard.SetText("kept");
+                Ui.Call(Ui.Find<MainForm>(), "proxyClipBoardCopy", lv, new KeyEventArgs(Keys.Control | Keys.C));
+                Assert.Equal("kept", Clipboard.GetText());
+
                 lv.Items[0].Selected = true;
                 lv.Items[2].Selected = true;
-
                 Ui.Call(Ui.Find<MainForm>(), "proxyClipBoardCopy", lv, new KeyEventArgs(Keys.Control | Keys.C));
 
                 string[] rows = Rows(lv);
@@ -222,6 +240,22 @@ namespace ZalreNex.Tests
 
                 Ui.Call(main, "MouseClick_BtnMain", Ui.Field<Button>(main, "btn_main_minimized"), Ui.Click());
                 Ui.WaitFor(() => main.WindowState == FormWindowState.Minimized);
+            });
+        }
+
+        [Fact]
+        public void Logout_EmptyAnswerSaysSoAndKeepsWindowOpen()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Ui.LogIn();
+
+                Ui.Answering("200 OK", "", () =>
+                {
+                    main.LogOUT();
+                    Assert.Equal("로그아웃 접속 : FALSE", Ui.NextMessage());
+                });
+                Assert.False(main.IsDisposed);
             });
         }
 
