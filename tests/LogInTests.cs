@@ -72,20 +72,13 @@ namespace ZalreNex.Tests
                 Assert.Equal("아이디 또는 비밀번호가 일치하지 않습니다.", Ui.NextMessage());
                 Ui.WaitFor(() => login.LogIn_btn.Enabled);
 
-                string admin_url = config.admin_url;
-                config.admin_url = "http://localhost:1/admin/";
-                try
+                login.pw_textBox.Text = "secret1";
+                Ui.Answering(null, "", () =>
                 {
-                    login.pw_textBox.Text = "secret1";
                     login.LogIn_btn.PerformClick();
                     Assert.Equal("서버접근 실패... 인터넷이 되는지 확인바랍니다.(로그인)", Ui.NextMessage());
                     Ui.WaitFor(() => login.LogIn_btn.Enabled);
-                }
-                finally
-                {
-                    config.admin_url = admin_url;
-                }
-
+                });
                 Ui.Answering("200 OK", "", () =>
                 {
                     login.LogIn_btn.PerformClick();
