@@ -18,7 +18,7 @@ namespace ZalreNex
             getBanner();
 
             this.timer = new System.Timers.Timer();
-            this.timer.Interval = config.timerBannerInteval;
+            this.timer.Interval = config.timerBannerInterval;
             this.timer.Elapsed += new ElapsedEventHandler(BannerCheck);
             // Elapsed runs on the form's thread, which the browser control needs.
             this.timer.SynchronizingObject = form;

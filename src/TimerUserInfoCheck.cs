@@ -23,7 +23,7 @@ namespace ZalreNex
             this.form = form;
 
             this.timer = new System.Timers.Timer();
-            this.timer.Interval = config.timerUserInfoInteval;
+            this.timer.Interval = config.timerUserInfoInterval;
             this.timer.Elapsed += new ElapsedEventHandler(UserInfoCheck);
             this.timer.Start();
         }

@@ -32,7 +32,7 @@ namespace ZalreNex
         public static string blackipSelectedIP = "";
 
         // Timer intervals in milliseconds.
-        public static double timerBannerInteval = 60000;
-        public static double timerUserInfoInteval = 60000;
+        public static double timerBannerInterval = 60000;
+        public static double timerUserInfoInterval = 60000;
     }
 }

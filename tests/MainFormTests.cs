@@ -184,7 +184,7 @@ namespace ZalreNex.Tests
         [Fact]
         public void UserInfo_TimerShowsAccountChangesAndLogsOutRefusedSession()
         {
-            config.timerUserInfoInteval = 300;
+            config.timerUserInfoInterval = 300;
             try
             {
                 Ui.Run(() =>
@@ -201,7 +201,7 @@ namespace ZalreNex.Tests
             }
             finally
             {
-                config.timerUserInfoInteval = 60000;
+                config.timerUserInfoInterval = 60000;
                 File.WriteAllText(service.AccountsFile, Service.Accounts);
             }
         }
