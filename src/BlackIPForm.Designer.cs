@@ -128,7 +128,7 @@ namespace ZalreNex
             this.MinimizeBox = false;
             this.Name = "BlackIPForm";
             this.Text = "불량 아이피 신고";
-            this.Load += new System.EventHandler(this.BlockIPForm_Load);
+            this.Load += new System.EventHandler(this.BlackIPForm_Load);
             this.black_groupBox.ResumeLayout(false);
             this.black_groupBox.PerformLayout();
             this.ResumeLayout(false);

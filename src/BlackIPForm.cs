@@ -10,7 +10,7 @@ namespace ZalreNex
             InitializeComponent();
         }
 
-        private void BlockIPForm_Load(object sender, EventArgs e)
+        private void BlackIPForm_Load(object sender, EventArgs e)
         {
             blackIPsend_label.Text = config.blackipSelectedIP;
         }

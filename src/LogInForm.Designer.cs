@@ -323,7 +323,7 @@ namespace ZalreNex
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "LogInForm";
             this.Text = "ZenreTia - Proxy";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LogIn_Form_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LogInForm_FormClosed);
             this.Load += new System.EventHandler(this.LogInForm_Load);
             this.window_panel.ResumeLayout(false);
             this.window_panel.PerformLayout();

@@ -149,7 +149,7 @@ namespace ZalreNex
             Close();
         }
 
-        private void LogIn_Form_FormClosed(object sender, FormClosedEventArgs e)
+        private void LogInForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // The proxy is switched off again on exit. Application.Exit then ends the whole
             // application, not just this form.

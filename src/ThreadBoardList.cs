@@ -22,10 +22,10 @@ namespace ZalreNex
             this.type = type;
 
             // A background thread, so it does not keep the process alive once the forms close.
-            Thread ThreadNoticeList = new Thread(getBoardThread);
-            ThreadNoticeList.Name = "ThreadNoticeList";
-            ThreadNoticeList.IsBackground = true;
-            ThreadNoticeList.Start();
+            Thread boardThread = new Thread(getBoardThread);
+            boardThread.Name = "ThreadBoardList";
+            boardThread.IsBackground = true;
+            boardThread.Start();
         }
 
         private void getBoardThread()
@@ -81,7 +81,7 @@ namespace ZalreNex
             }
             else if (this.type == "community")
             {
-                if (form.faq_webBrowser.InvokeRequired)
+                if (form.community_webBrowser.InvokeRequired)
                 {
                     SetBoardCallback d = new SetBoardCallback(boardDisplay);
                     form.community_webBrowser.Invoke(d, new object[] { text });

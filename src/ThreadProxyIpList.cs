@@ -48,18 +48,18 @@ namespace ZalreNex
                                 Line = strmReader.ReadLine();
                                 // Second line is split on ':' and its second field is the entry
                                 // count, e.g. "count:3" yields 3; any other line is refused.
-                                string[] ss = (Line ?? "").Split(':');
-                                int count1;
-                                if (ss.Length < 2 || !int.TryParse(ss[1], out count1))
+                                string[] countFields = (Line ?? "").Split(':');
+                                int count;
+                                if (countFields.Length < 2 || !int.TryParse(countFields[1], out count))
                                 {
                                     MessageBox.Show("유료 리스트 접속 : FALSE");
                                     return;
                                 }
-                                for (int i = 0; i < count1; i++)
+                                for (int i = 0; i < count; i++)
                                 {
                                     Line = strmReader.ReadLine() + ":대기:"; 
-                                    string[] arrayC = Line.Split(':');
-                                    items.Add(arrayC);
+                                    string[] fields = Line.Split(':');
+                                    items.Add(fields);
                                 }
                                 items = functions.ShuffleList(items);
                                 // Called from the worker thread, so DisplayProxyIPaddrList must
