@@ -45,8 +45,8 @@ namespace ZalreNex
 
         private void ip_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // (char)8 is backspace; apart from it, only digits and dots get through.
-            if ((!char.IsDigit(e.KeyChar)) && (e.KeyChar != (char)8) && (e.KeyChar != '.'))
+            // Apart from backspace, only digits and dots get through.
+            if ((!char.IsDigit(e.KeyChar)) && (e.KeyChar != (char)Keys.Back) && (e.KeyChar != '.'))
             {
                 e.Handled = true;
             }

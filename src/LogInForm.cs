@@ -47,7 +47,7 @@ namespace ZalreNex
             {
                 // Each page loader has its own try, so one failing does not stop the others or
                 // Load_ID.
-                ThreadBoardList threadBoardLogIn = new ThreadBoardList(this, "notice");
+                new ThreadBoardList(this, "notice");
             }
             catch (Exception excp)
             {
@@ -56,7 +56,7 @@ namespace ZalreNex
             //자주묻는질문
             try
             {
-                ThreadBoardList threadBoardLogIn = new ThreadBoardList(this, "faq");
+                new ThreadBoardList(this, "faq");
             }
             catch (Exception excp)
             {
@@ -65,7 +65,7 @@ namespace ZalreNex
             //커뮤니티
             try
             {
-                ThreadBoardList threadBoardLogIn = new ThreadBoardList(this, "community");
+                new ThreadBoardList(this, "community");
             }
             catch (Exception excp)
             {
@@ -73,7 +73,7 @@ namespace ZalreNex
             }
             try
             {
-                ThreadLogInBanner threadLogInBanner = new ThreadLogInBanner(this);
+                new ThreadLogInBanner(this);
             }
             catch (Exception excp)
             {
@@ -95,8 +95,7 @@ namespace ZalreNex
             StreamReader sr = new StreamReader(config.Program_name + ".ini");
             while ((line = sr.ReadLine()) != null)
             {
-                string temp = line;
-                string[] key = temp.Split('=');
+                string[] key = line.Split('=');
                 if (key[0] == "id")
                 {
                     // "id=" alone is 3 characters, so a bare key leaves saved_id empty. "id=abc"
@@ -178,7 +177,7 @@ namespace ZalreNex
             {
                 try
                 {
-                    ThreadLogIn threadLogIn = new ThreadLogIn(this);
+                    new ThreadLogIn(this);
                 }
                 catch (Exception excp)
                 {

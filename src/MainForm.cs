@@ -155,13 +155,13 @@ namespace ZalreNex
             {
                 if (lv.Items[i].SubItems[0].Text.Equals(config.connected_ip))
                 {
-                    lv.Items[i].SubItems[2].Text = ("사용중");
-                    lv.Items[i].SubItems[3].Text = (nowTime);
+                    lv.Items[i].SubItems[2].Text = "사용중";
+                    lv.Items[i].SubItems[3].Text = nowTime;
                 }
                 else
                 {
-                    lv.Items[i].SubItems[2].Text = ("대기");
-                    lv.Items[i].SubItems[3].Text = ("");
+                    lv.Items[i].SubItems[2].Text = "대기";
+                    lv.Items[i].SubItems[3].Text = "";
                 }
             }
         }
@@ -364,10 +364,8 @@ namespace ZalreNex
         /* 접속 IP:PORT Proxy 변경(리스트뷰에서 더블클릭시) */
         private void MouseDoubleClick_IPaddrSelected(object sender, MouseEventArgs e)
         {
-            String type = null;
+            String type = "paid";
             ListView lv = proxy_listView;
-
-            type = "paid";
 
             int index = lv.SelectedIndices[0];
             string ip = lv.Items[index].SubItems[0].Text;
@@ -395,8 +393,8 @@ namespace ZalreNex
                 // null handle applies them to the whole process's WinINet state.
                 const int INTERNET_OPTION_SETTINGS_CHANGED = 39;
                 const int INTERNET_OPTION_REFRESH = 37;
-                bool settingsReturn = InternetSetOption(IntPtr.Zero, INTERNET_OPTION_SETTINGS_CHANGED, IntPtr.Zero, 0);
-                bool refreshReturn = InternetSetOption(IntPtr.Zero, INTERNET_OPTION_REFRESH, IntPtr.Zero, 0);
+                InternetSetOption(IntPtr.Zero, INTERNET_OPTION_SETTINGS_CHANGED, IntPtr.Zero, 0);
+                InternetSetOption(IntPtr.Zero, INTERNET_OPTION_REFRESH, IntPtr.Zero, 0);
                 Info_label.Text = "연결중......";
 
                 config.SelectedIndex = index;

@@ -11,7 +11,6 @@ namespace ZalreNex
     class ThreadBoardList
     {
         delegate void SetBoardCallback(string text);
-        delegate void SetNoticeCallback(string text);
 
         private LogInForm form = null;
         private string type = null;
